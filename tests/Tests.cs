@@ -1,16 +1,15 @@
-using System.Collections.Specialized;
 using Xunit;
 
 public class Tests {
     [Fact]
     public void ParsePairsSplitsAndFoldsKeys() {
         string d = Delimiters.az(2047678944);
-        NameValueCollection folded = QueryParser.ParsePairs(new string[] { "Name" + d + "Bob", "NAME" + d + "Ann", "Flag", "Empty" + d }, false);
+        ParameterCollection folded = QueryParser.ParsePairs(new string[] { "Name" + d + "Bob", "NAME" + d + "Ann", "Flag", "Empty" + d }, false);
         Assert.Equal("Bob,Ann", folded["name"]);
         Assert.Equal("", folded["flag"]);
         Assert.Equal("", folded["empty"]);
         Assert.Null(folded["Name"]);
-        NameValueCollection kept = QueryParser.ParsePairs(new string[] { "Name" + d + "Bob" }, true);
+        ParameterCollection kept = QueryParser.ParsePairs(new string[] { "Name" + d + "Bob" }, true);
         Assert.Equal("Bob", kept["Name"]);
         Assert.Null(kept["name"]);
     }
