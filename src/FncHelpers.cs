@@ -26,7 +26,7 @@ public static class QueryParser {
             }
 
             if (caseSensitive == false) {
-                key = key.ToLower(CultureInfo.CurrentCulture);
+                key = key.ToLower(CultureInfo.InvariantCulture);
             }
 
             result.Add(key, value);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Xunit;
 
 public class Tests {
@@ -12,6 +13,8 @@ public class Tests {
         ParameterCollection kept = QueryParser.ParsePairs(new string[] { "Name" + d + "Bob" }, true);
         Assert.Equal("Bob", kept["Name"]);
         Assert.Null(kept["name"]);
+        CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+        Assert.Equal("Bob", QueryParser.ParsePairs(new string[] { "ID" + d + "Bob" }, false)["id"]);
     }
 
     [Fact]
